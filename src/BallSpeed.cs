@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Sits on the paddle. It steers the ball sideways by where it hits, without ever slowing it.
+/// </summary>
+public class BallSpeed : MonoBehaviour
+{
+	private float velo;
+	private Vector3 V3;
+	
+	public BallSpeed()
+	{
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void OnCollisionEnter(Collision collision)
+	{
+		velo = collision.rigidbody.velocity.magnitude;
+		V3 = collision.rigidbody.velocity;
+		// For example, a hit 0.25 right of centre gives x = 2.
+		V3.x = (collision.transform.position.x - transform.position.x) * 8;
+		collision.rigidbody.velocity = V3;
+		if (!(collision.rigidbody.velocity.magnitude >= velo))
+		{
+			// Rescale to the speed before the hit. This branch only runs when the new magnitude is
+			// smaller, so it is never zero here.
+			collision.rigidbody.velocity = collision.rigidbody.velocity * (velo / collision.rigidbody.velocity.magnitude);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

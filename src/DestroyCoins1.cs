@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes the life coin once this object drops below -4, but only if the coin was released.
+/// </summary>
+public class DestroyCoins1 : MonoBehaviour
+{
+	public GameObject life_coin;
+	
+	public DestroyCoins1()
+	{
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool falling = true;
+		if (transform.position.y < -4)
+		{
+			if (life_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin);
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes each released coin once this object drops below -4. Coins still hidden in bricks are
+/// kept.
+/// </summary>
+public class DestroyCoins2 : MonoBehaviour
+{
+	public GameObject life_coin;
+	public GameObject larg_coin;
+	public GameObject life_coin1;
+	
+	public DestroyCoins2()
+	{
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool falling = true;
+		// Every listed field must be assigned, or reading rigidbody fails.
+		if (transform.position.y < -4)
+		{
+			if (life_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin);
+			}
+			if (life_coin1.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin1);
+			}
+			if (larg_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(larg_coin);
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

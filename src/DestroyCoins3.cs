@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// Like DestroyCoins2, with the double-ball coin added. Only released coins are destroyed.
+/// </summary>
+public class DestroyCoins3 : MonoBehaviour
+{
+	public GameObject life_coin;
+	public GameObject larg_coin;
+	public GameObject life_coin1;
+	public GameObject double_ball;
+	
+	public DestroyCoins3()
+	{
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool falling = true;
+		// Hidden coins keep gravity off and so survive this check.
+		if (transform.position.y < -4)
+		{
+			if (life_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin);
+			}
+			if (life_coin1.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin1);
+			}
+			if (larg_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(larg_coin);
+			}
+			if (double_ball.rigidbody.useGravity == falling)
+			{
+				Destroy(double_ball);
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes the released life, width, double-ball and magnet coins when this object drops below -4.
+/// </summary>
+public class DestroyCoins4 : MonoBehaviour
+{
+	public GameObject life_coin;
+	public GameObject larg_coin;
+	public GameObject life_coin1;
+	public GameObject double_ball;
+	public GameObject mag_ball;
+	
+	public DestroyCoins4()
+	{
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool falling = true;
+		// All five fields must be assigned in the scene.
+		if (transform.position.y < -4)
+		{
+			if (life_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin);
+			}
+			if (life_coin1.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin1);
+			}
+			if (larg_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(larg_coin);
+			}
+			if (double_ball.rigidbody.useGravity == falling)
+			{
+				Destroy(double_ball);
+			}
+			if (mag_ball.rigidbody.useGravity == falling)
+			{
+				Destroy(mag_ball);
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

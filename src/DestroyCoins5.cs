@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes all six coin kinds when this object drops below -4, but only those released with gravity
+/// on.
+/// </summary>
+public class DestroyCoins5 : MonoBehaviour
+{
+	public GameObject life_coin;
+	public GameObject larg_coin;
+	public GameObject life_coin1;
+	public GameObject double_ball;
+	public GameObject mag_ball;
+	public GameObject slow_coin;
+	
+	public DestroyCoins5()
+	{
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool falling = true;
+		// Coins still waiting in unbroken bricks keep gravity off and so are not destroyed.
+		if (transform.position.y < -4)
+		{
+			if (life_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin);
+			}
+			if (life_coin1.rigidbody.useGravity == falling)
+			{
+				Destroy(life_coin1);
+			}
+			if (larg_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(larg_coin);
+			}
+			if (double_ball.rigidbody.useGravity == falling)
+			{
+				Destroy(double_ball);
+			}
+			if (mag_ball.rigidbody.useGravity == falling)
+			{
+				Destroy(mag_ball);
+			}
+			if (slow_coin.rigidbody.useGravity == falling)
+			{
+				Destroy(slow_coin);
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StrongBrickLife : MonoBehaviour
+{
+	public GameObject life_coin;
+	private int count;
+
+	public virtual void  Start ()
+	{
+	}
+
+	public virtual void  Update ()
+	{
+	}
+
+	public virtual void onCollisionEnter (Collision collsion)
+	{
+	}
+
+	/// <summary>
+	/// Runs whenever the brick is destroyed, including on scene unload, so life_coin must still
+	/// exist then.
+	/// </summary>
+	public virtual void OnDestroy ()
+	{
+		life_coin.renderer.enabled = true;
+		life_coin.rigidbody.useGravity = true;
+	}
+
+	public virtual void  Main (){
+	}
+}
