@@ -72,6 +72,48 @@ public class Level4 : MonoBehaviour
 		Level3.lvl3_check = false;
 	}
 
+	public virtual void Update()
+	{
+		Touch[] touches = Input.touches;
+		int index = 0;
+		int length = touches.Length;
+		while (index < length)
+		{
+			if (touches[index].phase == TouchPhase.Began)
+			{
+				ray = Camera.main.ScreenPointToRay(touches[index].position);
+				if (Physics.Raycast(ray, out rayCastHit) && ((rayCastHit.transform.gameObject.name == "Board") || (rayCastHit.transform.gameObject.name == "Ball")) && ballstart)
+				{
+					Vector3 velocity = ball.rigidbody.velocity = new Vector3(2f, 6f, 0f);
+					Rigidbody rigidbody = ball.rigidbody;
+					float num = 6f;
+					Vector3 velocity2 = ball.rigidbody.velocity;
+					rigidbody.velocity = num * velocity2.normalized;
+					ballstart = false;
+				}
+			}
+			index++;
+		}
+		if (Input.GetMouseButton(0))
+		{
+			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			if (Physics.Raycast(ray, out rayCastHit) && ((rayCastHit.transform.gameObject.name == "Board") || (rayCastHit.transform.gameObject.name == "Ball")) && ballstart)
+			{
+				ball.rigidbody.velocity = new Vector3(2f, 5f, 0f);
+				Rigidbody rigidbody2 = ball.rigidbody;
+				float num2 = 6f;
+				Vector3 velocity3 = ball.rigidbody.velocity;
+				rigidbody2.velocity = num2 * velocity3.normalized;
+				ballstart = false;
+			}
+		}
+		// Once no brick of this level is left, the next level loads.
+		if (FindObjectOfType(typeof(DestroyBrick4)) == null)
+		{
+			Application.LoadLevel(5);
+		}
+	}
+
 	public virtual void Awake()
 	{
 		InvokeRepeating("UpdateScore", 0.05f, 0.05f);

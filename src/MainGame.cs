@@ -75,6 +75,11 @@ public class MainGame : MonoBehaviour
 				ball.rigidbody.AddForce(1f, 2f, 0f, ForceMode.VelocityChange);
 			}
 		}
+		// This scene's ball has no ball script, so the lost ball is checked here.
+		if (ball.transform.position.y < -5)
+		{
+			GameOver();
+		}
 	}
 
 	public virtual void Awake()
