@@ -31,7 +31,7 @@ public static class Host
 		}
 	}
 
-	/// <summary>Loads a scene by index or name and runs its first frame.</summary>
+	/// <summary>Loads a scene by index or name (at the end of a frame) and runs its first frame.</summary>
 	public static string Start(string scene)
 	{
 		if (int.TryParse(scene, out int index))
@@ -42,6 +42,7 @@ public static class Host
 		{
 			Application.LoadLevel(scene);
 		}
+		Engine.Frame(Step);
 		Engine.Frame(Step);
 		return Labels();
 	}

@@ -1,10 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-public class LevelTests
+public class LevelTests : GameTest
 {
-	private static Vector3 Velocity(string name) => GameObject.Find(name).rigidbody.velocity;
-
 	[Fact]
 	public void J2_PressOnBoardLaunchesOnceInEveryLaterLevel()
 	{
@@ -40,6 +38,21 @@ public class LevelTests
 			Host.Do("hit Ball brick" + i);
 		}
 		Assert.Equal("Level3: Score: 350 | Life: 3", Host.Do("wait 0.5"));
+		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
+		Assert.False(Level2.lvl2_check);
+		Assert.False(Find("double_ball").renderer.enabled);
+	}
+
+	[Fact]
+	public void EscapeInLevelOneKeepsAHigherRecordAndReturnsToTheMenu()
+	{
+		PlayerPrefs.SetInt("highscore1", 5);
+		Host.Start("Pongstyle11-9-14");
+		Host.Do("hit Ball brick1");
+		Host.Do("wait 0.1");
+		Host.Do("key Escape");
+		Assert.Equal(10, PlayerPrefs.GetInt("highscore1"));
+		Assert.Equal(0, Application.loadedLevel);
 	}
 
 	[Fact]
@@ -51,10 +64,10 @@ public class LevelTests
 		Host.Do("tap 238 149");
 		Assert.Equal(new Vector3(2, 3, 0), Velocity("Ball"));
 		Host.Do("hit Ball brick1");
-		Assert.Equal(2.9f, GameObject.Find("Bricks").transform.position.y, 4);
-		Assert.Null(GameObject.Find("10"));
+		Assert.Equal(2.9f, Find("Bricks").transform.position.y, 4);
+		Assert.Null(Find("10"));
 		Host.Do("move Ball 0 -5.5");
-		Assert.Equal(new Vector3(-0.02464899f, -3.133498f, 0), GameObject.Find("Ball").transform.position);
+		Assert.Equal(new Vector3(-0.02464899f, -3.133498f, 0), Position("Ball"));
 		Assert.Equal(Vector3.zero, Velocity("Ball"));
 		Assert.Equal("MainGame: Score: 10 |  | Life: 2", Host.Do("wait 0.1"));
 	}

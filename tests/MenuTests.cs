@@ -1,9 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class MenuTests
+public class MenuTests : GameTest
 {
 	[Fact]
 	public void J1_MenuShowsRecordAndButtonStartsLevelOne()

@@ -198,8 +198,7 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		/// <summary>The nearest active collider box that the ray passes. Rays run along +z, as
-		/// ScreenPointToRay gives them.</summary>
+		/// <summary>The nearest active collider box that the ray (along +z) passes.</summary>
 		public static bool Raycast(Ray ray, out RaycastHit hit)
 		{
 			hit = new RaycastHit();

@@ -48,14 +48,14 @@ namespace UnityEngine
 		public static Quaternion identity => new Quaternion();
 	}
 
+	/// <summary>Every ray runs along +z from its origin, as ScreenPointToRay gives them.</summary>
 	public struct Ray
 	{
-		public Vector3 origin, direction;
+		public Vector3 origin;
 
-		public Ray(Vector3 origin, Vector3 direction)
+		public Ray(Vector3 origin)
 		{
 			this.origin = origin;
-			this.direction = direction;
 		}
 	}
 

@@ -227,7 +227,7 @@ namespace UnityEngine
 		public Ray ScreenPointToRay(Vector3 p)
 		{
 			Vector3 c = transform.position;
-			return new Ray(new Vector3(c.x + (p.x - 240) / 80, c.y + (p.y - 400) / 80, c.z), new Vector3(0, 0, 1));
+			return new Ray(new Vector3(c.x + (p.x - 240) / 80, c.y + (p.y - 400) / 80, c.z));
 		}
 	}
 }
