@@ -27,23 +27,23 @@ public class DestroyCoins : MonoBehaviour
 		// Coins not yet released keep gravity off, so they are left in place.
 		if (transform.position.y < -4)
 		{
-			if (large_pa.rigidbody.useGravity == falling)
+			if (large_pa != null && large_pa.rigidbody.useGravity == falling)
 			{
 				Destroy(large_pa);
 			}
-			if (mag_coin.rigidbody.useGravity == falling)
+			if (mag_coin != null && mag_coin.rigidbody.useGravity == falling)
 			{
 				Destroy(mag_coin);
 			}
-			if (ball_double.rigidbody.useGravity == falling)
+			if (ball_double != null && ball_double.rigidbody.useGravity == falling)
 			{
 				Destroy(ball_double);
 			}
-			if (life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
 			{
 				Destroy(life_coin);
 			}
-			if (slow_coin.rigidbody.useGravity == falling)
+			if (slow_coin != null && slow_coin.rigidbody.useGravity == falling)
 			{
 				Debug.Log("destryoed");
 				Destroy(slow_coin);

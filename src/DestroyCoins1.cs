@@ -20,7 +20,7 @@ public class DestroyCoins1 : MonoBehaviour
 		bool falling = true;
 		if (transform.position.y < -4)
 		{
-			if (life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
 			{
 				Destroy(life_coin);
 			}

@@ -24,19 +24,19 @@ public class DestroyCoins3 : MonoBehaviour
 		// Hidden coins keep gravity off and so survive this check.
 		if (transform.position.y < -4)
 		{
-			if (life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
 			{
 				Destroy(life_coin);
 			}
-			if (life_coin1.rigidbody.useGravity == falling)
+			if (life_coin1 != null && life_coin1.rigidbody.useGravity == falling)
 			{
 				Destroy(life_coin1);
 			}
-			if (larg_coin.rigidbody.useGravity == falling)
+			if (larg_coin != null && larg_coin.rigidbody.useGravity == falling)
 			{
 				Destroy(larg_coin);
 			}
-			if (double_ball.rigidbody.useGravity == falling)
+			if (double_ball != null && double_ball.rigidbody.useGravity == falling)
 			{
 				Destroy(double_ball);
 			}

@@ -20,13 +20,16 @@ public class StrongBrickLife : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs whenever the brick is destroyed, including on scene unload, so life_coin must still
-	/// exist then.
+	/// Runs whenever the brick is destroyed, including on scene unload, when life_coin may be
+	/// destroyed first.
 	/// </summary>
 	public virtual void OnDestroy ()
 	{
-		life_coin.renderer.enabled = true;
-		life_coin.rigidbody.useGravity = true;
+		if (life_coin != null)
+		{
+			life_coin.renderer.enabled = true;
+			life_coin.rigidbody.useGravity = true;
+		}
 	}
 
 	public virtual void  Main (){

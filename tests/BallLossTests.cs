@@ -65,6 +65,11 @@ public class BallLossTests : GameTest
 			Host.Do("move Ball 0 -4.5");
 			Assert.Null(Find("life_coin"));
 			Assert.True(n == 1 || Find("life_coin1") != null);
+			if (n > 1)
+			{
+				Host.Do("hit Ball brick11b");
+				Assert.Null(Find("life_coin1"));
+			}
 		}
 	}
 

@@ -191,6 +191,7 @@ namespace UnityEngine
 
 		public static Touch GetTouch(int index) => touches[index];
 		public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
+		public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
 		public static bool GetKey(KeyCode key) => held.Contains(key);
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 		public static bool GetButton(string name) => name == "Horizontal" && (held.Contains(KeyCode.LeftArrow) || held.Contains(KeyCode.RightArrow));

@@ -11,6 +11,13 @@ namespace UnityEngine
 	{
 		public virtual string name { get; set; }
 
+		/// <summary>A destroyed object, or a component of one, equals null, as in Unity.</summary>
+		public static bool operator ==(Object a, Object b) => ReferenceEquals(Alive(a), Alive(b));
+		public static bool operator !=(Object a, Object b) => !(a == b);
+		public override bool Equals(object o) => base.Equals(o);
+		public override int GetHashCode() => base.GetHashCode();
+		private static Object Alive(Object o) => o is GameObject g && g.destroyed || o is Component c && c.gameObject.destroyed ? null : o;
+
 		/// <summary>Destroys a GameObject at the end of the frame that is t seconds of game time away.</summary>
 		public static void Destroy(Object obj, float t = 0f)
 		{
@@ -95,7 +102,10 @@ namespace UnityEngine
 			return c;
 		}
 
-		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
+		/// <summary>Like every component access of a destroyed object in Unity, this throws once it is destroyed.</summary>
+		public Component GetComponent(Type type) => destroyed
+			? throw new MissingReferenceException(name + " has been destroyed but is still accessed")
+			: components.FirstOrDefault(type.IsInstanceOfType);
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
@@ -112,6 +122,13 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find(string name) => Engine.scene.FirstOrDefault(g => g.active && g.name == name);
+	}
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message)
+		{
+		}
 	}
 
 	public class Component : Object
