@@ -94,7 +94,7 @@ public static class Scenes
 		}
 		if (n == 5)
 		{
-			((GameObject)named["brick1"]).AddComponent(typeof(BrickSlow));
+			Make("brickSlow", -2.4f, 1, 1, 0.3f, typeof(BrickSlow));
 		}
 		Wire();
 	}

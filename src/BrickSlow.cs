@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Drops the slow coin and adds 10 to level 5 on every collision.
+/// Breaks on hit, drops the slow coin and adds 10 to level 5.
 /// </summary>
 public class BrickSlow : MonoBehaviour
 {
@@ -21,7 +21,7 @@ public class BrickSlow : MonoBehaviour
 	
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		// This object is not destroyed here, so each further hit adds another 10.
+		Destroy(gameObject);
 		slow_coin.renderer.enabled = true;
 		slow_coin.rigidbody.useGravity = true;
 		Level5.score += 10;

@@ -44,12 +44,12 @@ public class BrickTests : GameTest
 	}
 
 	[Fact]
-	public void SpecialBricksScoreTheirLevelAndReleaseTheirCoins()
+	public void SpecialBricksBreakScoreTheirLevelAndReleaseTheirCoins()
 	{
-		string[] bricks = { "brick11a", "brick10", "brickMagnet", "brick1" };
+		string[] bricks = { "brick11a", "brick10", "brickMagnet", "brickSlow" };
 		string[] coins = { "large_pa", "double_ball", "mag_coin", "slow_coin" };
 		int[] hits = { 1, 2, 1, 1 };
-		int[] points = { 10, 20, 10, 20 };
+		int[] points = { 10, 20, 10, 10 };
 		for (int n = 2; n <= 5; n++)
 		{
 			Host.Start("Level" + n);
@@ -60,6 +60,7 @@ public class BrickTests : GameTest
 				Host.Do("hit Ball " + bricks[n - 2]);
 			}
 			Host.Do("wait 0.1");
+			Assert.Null(Find(bricks[n - 2]));
 			Assert.Equal(score + points[n - 2], Static("Level" + n, "score"));
 			Assert.True(Find(coins[n - 2]).renderer.enabled && Find(coins[n - 2]).rigidbody.useGravity);
 		}
