@@ -47,7 +47,7 @@ public static class Host
 		return Labels();
 	}
 
-	/// <summary>Runs one command: click X Y, tap X Y, drag DX, key NAME [FRAMES], hit A B, move NAME X Y,
+	/// <summary>Runs one command: click X Y [FRAMES], tap X Y, drag DX, key NAME [FRAMES], hit A B, move NAME X Y,
 	/// show NAME or wait SECONDS.</summary>
 	public static string Do(string line)
 	{
@@ -59,8 +59,12 @@ public static class Host
 			case "click":
 				Input.mousePosition = new Vector3(F(w[1]), F(w[2]), 0);
 				Input.mouseHeld = Input.mouseDown = true;
-				Engine.Frame(Step);
-				Input.mouseHeld = Input.mouseDown = false;
+				for (int i = 0; i < (w.Length > 3 ? int.Parse(w[3]) : 1); i++)
+				{
+					Engine.Frame(Step);
+					Input.mouseDown = false;
+				}
+				Input.mouseHeld = false;
 				break;
 			case "tap":
 			case "drag":

@@ -119,8 +119,8 @@ public class Level1 : MonoBehaviour
 			life_count = 3;
 			Application.LoadLevel(0);
 		}
-		// Exact match on 290: a score that jumps past 290 without landing on it never moves on.
-		if (score == 290)
+		// 290 is every brick of this level; a score that jumps past it moves on as well.
+		if (score >= 290)
 		{
 			Application.LoadLevel(2);
 			// These statics are set in the frame before the next scene's Start runs.

@@ -65,9 +65,9 @@ public class MainGame : MonoBehaviour
 			}
 			index++;
 		}
-		// GetMouseButton is true for each frame the button is held, so holding over the ball keeps
-		// adding (1,2) every frame.
-		if (Input.GetMouseButton(0))
+		// GetMouseButtonDown is true only in the frame the button goes down, so each press over the
+		// ball adds (1,2) once.
+		if (Input.GetMouseButtonDown(0))
 		{
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out rayCastHit) && (rayCastHit.transform.gameObject.name == "Ball"))

@@ -100,7 +100,8 @@ public class MoveSlidr : MonoBehaviour
 
         }
 
-        // Keyboard movement speeds up, since X grows by 0.3 every frame the key is held.
+        // Keyboard movement speeds up, since X grows by 0.3 every frame the key is held; X goes back
+        // to 0 once no arrow key is held.
         if(Input.GetButton("Horizontal")){
                 
                 xAxis = transform.position.x;
@@ -127,6 +128,8 @@ public class MoveSlidr : MonoBehaviour
                     }
                 }
 
+            }else{
+                X = 0;
             }
 
     }

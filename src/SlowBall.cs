@@ -19,7 +19,7 @@ public class SlowBall : MonoBehaviour
         Destroy(gameObject);
         Destroy((GameObject)Instantiate(part_sy,gameObject.transform.position,gameObject.transform.rotation),Time.deltaTime+0.2f);
         // VelocityChange adds this vector straight to the ball's velocity, ignoring mass.
-        ball.rigidbody.AddForce(-1,2,0,ForceMode.VelocityChange);
+        ball.rigidbody.AddForce(-1,-2,0,ForceMode.VelocityChange);
    }
     
     public virtual void  Main (){

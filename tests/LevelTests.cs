@@ -41,6 +41,11 @@ public class LevelTests : GameTest
 		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
 		Assert.False(Level2.lvl2_check);
 		Assert.False(Find("double_ball").renderer.enabled);
+		Host.Start("Pongstyle11-9-14");
+		Level1.score = 280;
+		Host.Do("hit Ball strong1");
+		Host.Do("hit Ball strong1");
+		Assert.Equal("Level2: Score: 300 | Life: 3", Host.Do("wait 0.5"));
 	}
 
 	[Fact]
@@ -63,6 +68,8 @@ public class LevelTests : GameTest
 		Host.Start("MainGame");
 		Host.Do("tap 238 149");
 		Assert.Equal(new Vector3(2, 3, 0), Velocity("Ball"));
+		Host.Do("click 238 149 3");
+		Assert.Equal(new Vector3(3, 5, 0), Velocity("Ball"));
 		Host.Do("hit Ball brick1");
 		Assert.Equal(2.9f, Find("Bricks").transform.position.y, 4);
 		Assert.Null(Find("10"));

@@ -12,6 +12,9 @@ public class PlayTests : GameTest
 		Assert.Equal(-0.02464899f + 0.6f, Position("Ball").x, 4);
 		Host.Do("key LeftArrow 3");
 		Assert.Equal(0.62847147f - 0.02f * (0.3f + 0.6f + 0.9f), Position("PaddleParent").x, 4);
+		Host.Do("wait 0.02");
+		Host.Do("key LeftArrow");
+		Assert.Equal(0.62847147f - 0.02f * (0.3f + 0.6f + 0.9f + 0.3f), Position("PaddleParent").x, 4);
 		Host.Start("Level2");
 		Host.Do("click 240 300");
 		Host.Do("hit Ball PaddleParent");

@@ -41,7 +41,7 @@ public class PowerUpTests : GameTest
 	}
 
 	[Fact]
-	public void ExtraBallsSplitAndTheSlowCoinPushesTheBall()
+	public void ExtraBallsSplitAndTheSlowCoinSlowsTheBall()
 	{
 		Host.Start("Level5");
 		Host.Do("hit double_ball PaddleParent");
@@ -52,6 +52,6 @@ public class PowerUpTests : GameTest
 		Host.Do("click 240 300");
 		Vector3 launched = Velocity("Ball");
 		Host.Do("hit slow_coin PaddleParent");
-		Assert.Equal(launched + new Vector3(-1, 2, 0), Velocity("Ball"));
+		Assert.Equal(launched + new Vector3(-1, -2, 0), Velocity("Ball"));
 	}
 }
