@@ -14,8 +14,6 @@ namespace UnityEngine
 		/// <summary>A destroyed object, or a component of one, equals null, as in Unity.</summary>
 		public static bool operator ==(Object a, Object b) => ReferenceEquals(Alive(a), Alive(b));
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public override bool Equals(object o) => base.Equals(o);
-		public override int GetHashCode() => base.GetHashCode();
 		private static Object Alive(Object o) => o is GameObject g && g.destroyed || o is Component c && c.gameObject.destroyed ? null : o;
 
 		/// <summary>Destroys a GameObject at the end of the frame that is t seconds of game time away.</summary>
