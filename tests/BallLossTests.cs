@@ -4,7 +4,7 @@ using Xunit;
 public class BallLossTests : GameTest
 {
 	[Fact]
-	public void J6_LostBallCostsALifeKeepsTheRecordAndResetsTheLevel()
+	public void LostBallCostsALifeKeepsTheRecordAndResetsTheLevel()
 	{
 		PlayerPrefs.DeleteAll();
 		Host.Start("Level2");
@@ -54,7 +54,7 @@ public class BallLossTests : GameTest
 	}
 
 	[Fact]
-	public void J10_ReleasedCoinsGoOnceTheBallIsBelowFourAndHiddenOnesStay()
+	public void ReleasedCoinsGoOnceTheBallIsBelowFourAndHiddenOnesStay()
 	{
 		for (int n = 1; n <= 5; n++)
 		{

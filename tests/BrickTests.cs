@@ -4,7 +4,7 @@ using Xunit;
 public class BrickTests : GameTest
 {
 	[Fact]
-	public void J4_BrickSoundsThenBreaksATenthLaterForTenPoints()
+	public void BrickSoundsThenBreaksATenthLaterForTenPoints()
 	{
 		Host.Start("Pongstyle11-9-14");
 		Host.Do("hit Ball brick2");
@@ -26,7 +26,7 @@ public class BrickTests : GameTest
 	}
 
 	[Fact]
-	public void J5_StrongBrickScoresOnlyOnItsSecondHitAndDropsItsLifeCoin()
+	public void StrongBrickScoresOnlyOnItsSecondHitAndDropsItsLifeCoin()
 	{
 		Host.Start("Level2");
 		int score = Level2.score;

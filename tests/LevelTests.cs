@@ -4,7 +4,7 @@ using Xunit;
 public class LevelTests : GameTest
 {
 	[Fact]
-	public void J2_PressOnBoardLaunchesOnceInEveryLaterLevel()
+	public void PressOnBoardLaunchesOnceInEveryLaterLevel()
 	{
 		for (int n = 2; n <= 5; n++)
 		{
@@ -21,7 +21,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J8_ClearedLevelsMoveOnWithTheirScore()
+	public void ClearedLevelsMoveOnWithTheirScore()
 	{
 		Host.Start("Pongstyle11-9-14");
 		for (int i = 1; i <= 25; i++)
@@ -61,7 +61,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J12_MainGameBallIsPushedBricksScoreAndALostBallCostsALife()
+	public void MainGameBallIsPushedBricksScoreAndALostBallCostsALife()
 	{
 		MainGame.score = 0;
 		MainGame.life_count = 3;

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
-	public void J1_MenuShowsRecordAndButtonStartsLevelOne()
+	public void MenuShowsRecordAndButtonStartsLevelOne()
 	{
 		PlayerPrefs.SetInt("highscore1", 120);
 		Level3.score = 50;

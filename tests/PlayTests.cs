@@ -4,7 +4,7 @@ using Xunit;
 public class PlayTests : GameTest
 {
 	[Fact]
-	public void J3_PaddleFollowsDragsAndKeysAndSteersTheBall()
+	public void PaddleFollowsDragsAndKeysAndSteersTheBall()
 	{
 		Host.Start("Pongstyle11-9-14");
 		Host.Do("drag 10");
@@ -42,7 +42,7 @@ public class PlayTests : GameTest
 	}
 
 	[Fact]
-	public void J7_EachLevelsBallIsKickedUp()
+	public void EachLevelsBallIsKickedUp()
 	{
 		Magnet.col_check = false;
 		string[] colliders = { "PaddleParent", "brick2", "brick2", "PaddleParent", "PaddleParent" };
@@ -69,7 +69,7 @@ public class PlayTests : GameTest
 	}
 
 	[Fact]
-	public void J11_HoldingPauseStopsTheBall()
+	public void HoldingPauseStopsTheBall()
 	{
 		Host.Start("Pongstyle11-9-14");
 		Host.Do("click 240 300");

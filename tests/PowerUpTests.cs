@@ -4,7 +4,7 @@ using Xunit;
 public class PowerUpTests : GameTest
 {
 	[Fact]
-	public void J9_WidthCoinWidensThePaddleAndLifeCoinsRefillOnlyTheActiveLevelUpToThree()
+	public void WidthCoinWidensThePaddleAndLifeCoinsRefillOnlyTheActiveLevelUpToThree()
 	{
 		Level1.life_count = 1;
 		Host.Start("Level2");
