@@ -80,11 +80,8 @@ public class Level1 : MonoBehaviour
 				{
 					// The direction is set first, then rescaled to length 6, so launch speed stays
 					// 6 whatever the direction.
-					Vector3 velocity = ball.rigidbody.velocity = new Vector3(2f, 6f, 0f);
-					Rigidbody rigidbody = ball.rigidbody;
-					float num = 6f;
-					Vector3 velocity2 = ball.rigidbody.velocity;
-					rigidbody.velocity = num * velocity2.normalized;
+					ball.rigidbody.velocity = new Vector3(2f, 6f, 0f);
+					ball.rigidbody.velocity = 6f * ball.rigidbody.velocity.normalized;
 					// Clearing ballstart stops further taps from relaunching a ball already in
 					// play.
 					ballstart = false;
@@ -100,10 +97,7 @@ public class Level1 : MonoBehaviour
 				// The mouse launch aims (2,5) instead of (2,6), a slightly flatter start at the
 				// same speed 6.
 				ball.rigidbody.velocity = new Vector3(2f, 5f, 0f);
-				Rigidbody rigidbody2 = ball.rigidbody;
-				float num2 = 6f;
-				Vector3 velocity3 = ball.rigidbody.velocity;
-				rigidbody2.velocity = num2 * velocity3.normalized;
+				ball.rigidbody.velocity = 6f * ball.rigidbody.velocity.normalized;
 				Debug.Log(currentvelocity);
 				ballstart = false;
 			}

@@ -89,11 +89,8 @@ public class Level5 : MonoBehaviour
 				ray = Camera.main.ScreenPointToRay(touches[index].position);
 				if (Physics.Raycast(ray, out rayCastHit) && ((rayCastHit.transform.gameObject.name == "Board") || (rayCastHit.transform.gameObject.name == "Ball")) && ballstart)
 				{
-					Vector3 velocity = ball.rigidbody.velocity = new Vector3(2f, 6f, 0f);
-					Rigidbody rigidbody = ball.rigidbody;
-					float num = 6f;
-					Vector3 velocity2 = ball.rigidbody.velocity;
-					rigidbody.velocity = num * velocity2.normalized;
+					ball.rigidbody.velocity = new Vector3(2f, 6f, 0f);
+					ball.rigidbody.velocity = 6f * ball.rigidbody.velocity.normalized;
 					ballstart = false;
 				}
 			}
@@ -105,10 +102,7 @@ public class Level5 : MonoBehaviour
 			if (Physics.Raycast(ray, out rayCastHit) && ((rayCastHit.transform.gameObject.name == "Board") || (rayCastHit.transform.gameObject.name == "Ball")) && ballstart)
 			{
 				ball.rigidbody.velocity = new Vector3(2f, 5f, 0f);
-				Rigidbody rigidbody2 = ball.rigidbody;
-				float num2 = 6f;
-				Vector3 velocity3 = ball.rigidbody.velocity;
-				rigidbody2.velocity = num2 * velocity3.normalized;
+				ball.rigidbody.velocity = 6f * ball.rigidbody.velocity.normalized;
 				ballstart = false;
 			}
 		}
