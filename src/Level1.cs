@@ -67,15 +67,12 @@ public class Level1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Touch[] touches = Input.touches;
-		int index = 0;
-		int length = touches.Length;
-		while (index < length)
+		foreach (Touch touch in Input.touches)
 		{
-			if (touches[index].phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
 				Debug.Log(string.Empty);
-				ray = Camera.main.ScreenPointToRay(touches[index].position);
+				ray = Camera.main.ScreenPointToRay(touch.position);
 				if (Physics.Raycast(ray, out rayCastHit) && ((rayCastHit.transform.gameObject.name == "Board") || (rayCastHit.transform.gameObject.name == "Ball")) && ballstart)
 				{
 					// The direction is set first, then rescaled to length 6, so launch speed stays
@@ -87,7 +84,6 @@ public class Level1 : MonoBehaviour
 					ballstart = false;
 				}
 			}
-			index++;
 		}
 		if (Input.GetMouseButton(0))
 		{

@@ -73,14 +73,11 @@ public class Level3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Touch[] touches = Input.touches;
-		int index = 0;
-		int length = touches.Length;
-		while (index < length)
+		foreach (Touch touch in Input.touches)
 		{
-			if (touches[index].phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
-				ray = Camera.main.ScreenPointToRay(touches[index].position);
+				ray = Camera.main.ScreenPointToRay(touch.position);
 				if (Physics.Raycast(ray, out rayCastHit) && ((rayCastHit.transform.gameObject.name == "Board") || (rayCastHit.transform.gameObject.name == "Ball")) && ballstart)
 				{
 					ball.rigidbody.velocity = new Vector3(2f, 6f, 0f);
@@ -88,7 +85,6 @@ public class Level3 : MonoBehaviour
 					ballstart = false;
 				}
 			}
-			index++;
 		}
 		if (Input.GetMouseButton(0))
 		{

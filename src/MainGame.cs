@@ -47,14 +47,11 @@ public class MainGame : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Touch[] touches = Input.touches;
-		int index = 0;
-		int length = touches.Length;
-		while (index < length)
+		foreach (Touch touch in Input.touches)
 		{
-			if (touches[index].phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
-				ray = Camera.main.ScreenPointToRay(touches[index].position);
+				ray = Camera.main.ScreenPointToRay(touch.position);
 				// Only a hit on the object named "Ball" counts; the board does not.
 				if (Physics.Raycast(ray, out rayCastHit) && (rayCastHit.transform.gameObject.name == "Ball"))
 				{
@@ -63,7 +60,6 @@ public class MainGame : MonoBehaviour
 					ball.rigidbody.AddForce(2f, 3f, 0f, ForceMode.VelocityChange);
 				}
 			}
-			index++;
 		}
 		// GetMouseButtonDown is true only in the frame the button goes down, so each press over the
 		// ball adds (1,2) once.
