@@ -25,7 +25,7 @@ public class BlastBrick : MonoBehaviour
 	{
 		Destroy(gameObject);
 		// The blast object is destroyed half a second (plus one frame) after it spawns.
-		Destroy((GameObject)Instantiate(blast, transform.position, transform.rotation), Time.deltaTime + 0.5f);
+		Destroy(Instantiate(blast, transform.position, transform.rotation), Time.deltaTime + 0.5f);
 		Destroy(brick12);
 	}
 	

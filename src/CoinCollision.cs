@@ -33,7 +33,7 @@ public class CoinCollision : MonoBehaviour
 	{
 		Destroy(gameObject);
 		// The particle effect is removed 0.2 s plus one frame after it spawns.
-		Destroy((GameObject)Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
+		Destroy(Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
 		Vector3 scale = paddle.transform.localScale;
 		// This is the widened x scale; 0.55897492 is the base.
 		scale.x = 0.621933341f;

@@ -19,9 +19,9 @@ public class LifeBonus : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		UnityEngine.Object.Destroy(gameObject);
+		Destroy(gameObject);
 		// The spawned effect is destroyed about 0.2 s later, so effects do not pile up.
-		UnityEngine.Object.Destroy(UnityEngine.Object.Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
+		Destroy(Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
 		// Only levels whose flag is set get the life, and lives never go above 3.
 		if (Level1.lvl1_check && Level1.life_count < 3)
 		{

@@ -31,8 +31,8 @@ public class Magnet : MonoBehaviour
 		// The flag is set before Destroy; the object is only removed at the end of the frame, so
 		// the rest still runs.
 		col_check = true;
-		UnityEngine.Object.Destroy(gameObject);
-		UnityEngine.Object.Destroy(UnityEngine.Object.Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
+		Destroy(gameObject);
+		Destroy(Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
 	}
 
 	public virtual void Main()

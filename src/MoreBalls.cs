@@ -44,11 +44,11 @@ public class MoreBalls : MonoBehaviour
 		// count and balls_coin_ch are static, so other scripts can see a multi-ball is active.
 		count = 1;
 		balls_coin_ch = true;
-		UnityEngine.Object.Destroy(gameObject);
-		UnityEngine.Object.Destroy(UnityEngine.Object.Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
+		Destroy(gameObject);
+		Destroy(Instantiate(part_sy, gameObject.transform.position, gameObject.transform.rotation), Time.deltaTime + 0.2f);
 		// A second pickup replaces the saved references; earlier extra balls remain in the scene.
-		ball1 = (GameObject)UnityEngine.Object.Instantiate(ballone);
-		ball2 = (GameObject)UnityEngine.Object.Instantiate(balltwo);
+		ball1 = (GameObject)Instantiate(ballone);
+		ball2 = (GameObject)Instantiate(balltwo);
 		// Tags let other scripts tell the two extra balls apart.
 		ball1.tag = "Ballone";
 		ball2.tag = "Balltwo";

@@ -17,7 +17,7 @@ public class SlowBall : MonoBehaviour
         
         // Destroy takes effect at the end of the frame, so the lines below still run.
         Destroy(gameObject);
-        Destroy((GameObject)Instantiate(part_sy,gameObject.transform.position,gameObject.transform.rotation),Time.deltaTime+0.2f);
+        Destroy(Instantiate(part_sy,gameObject.transform.position,gameObject.transform.rotation),Time.deltaTime+0.2f);
         // VelocityChange adds this vector straight to the ball's velocity, ignoring mass.
         ball.rigidbody.AddForce(-1,-2,0,ForceMode.VelocityChange);
    }
