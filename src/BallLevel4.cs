@@ -45,15 +45,12 @@ public class BallLevel4 : MonoBehaviour
 	
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		// This is compared with Magnet.col_check, so the magnet branch runs only while that flag
-		// is true.
-		bool check = true;
 		if (collision.transform.gameObject.name == "PaddleParent")
 		{
 			// The kick is applied first, and the magnet branch below then zeroes the velocity,
 			// cancelling it.
 			rigidbody.AddForce(0, 8, 0, ForceMode.Impulse);
-			if (Magnet.col_check == check)
+			if (Magnet.col_check)
 			{
 				// This flags the level as waiting for a new launch while the ball sits on the
 				// paddle.

@@ -45,12 +45,11 @@ public class BallLevel5 : MonoBehaviour
 	
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		bool check = true;
 		if (collision.transform.gameObject.name == "PaddleParent")
 		{
 			rigidbody.AddForce(0, 9, 0, ForceMode.Impulse);
 			Debug.Log("Paddle");
-			if (Magnet.col_check == check)
+			if (Magnet.col_check)
 			{
 				// This flags level 5 as waiting for a launch. The ball is pinned at the paddle
 				// height with all motion cleared.

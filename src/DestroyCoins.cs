@@ -23,27 +23,26 @@ public class DestroyCoins : MonoBehaviour
 	public virtual void Update()
 	{
 		// useGravity true marks a coin that has been released by its brick.
-		bool falling = true;
 		// Coins not yet released keep gravity off, so they are left in place.
 		if (transform.position.y < -4)
 		{
-			if (large_pa != null && large_pa.rigidbody.useGravity == falling)
+			if (large_pa != null && large_pa.rigidbody.useGravity)
 			{
 				Destroy(large_pa);
 			}
-			if (mag_coin != null && mag_coin.rigidbody.useGravity == falling)
+			if (mag_coin != null && mag_coin.rigidbody.useGravity)
 			{
 				Destroy(mag_coin);
 			}
-			if (ball_double != null && ball_double.rigidbody.useGravity == falling)
+			if (ball_double != null && ball_double.rigidbody.useGravity)
 			{
 				Destroy(ball_double);
 			}
-			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity)
 			{
 				Destroy(life_coin);
 			}
-			if (slow_coin != null && slow_coin.rigidbody.useGravity == falling)
+			if (slow_coin != null && slow_coin.rigidbody.useGravity)
 			{
 				Debug.Log("destryoed");
 				Destroy(slow_coin);

@@ -17,10 +17,9 @@ public class DestroyCoins1 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool falling = true;
 		if (transform.position.y < -4)
 		{
-			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity)
 			{
 				Destroy(life_coin);
 			}

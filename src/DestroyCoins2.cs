@@ -20,19 +20,18 @@ public class DestroyCoins2 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool falling = true;
 		// A coin destroyed in an earlier frame equals null and is skipped.
 		if (transform.position.y < -4)
 		{
-			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity)
 			{
 				Destroy(life_coin);
 			}
-			if (life_coin1 != null && life_coin1.rigidbody.useGravity == falling)
+			if (life_coin1 != null && life_coin1.rigidbody.useGravity)
 			{
 				Destroy(life_coin1);
 			}
-			if (larg_coin != null && larg_coin.rigidbody.useGravity == falling)
+			if (larg_coin != null && larg_coin.rigidbody.useGravity)
 			{
 				Destroy(larg_coin);
 			}

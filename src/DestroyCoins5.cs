@@ -23,31 +23,30 @@ public class DestroyCoins5 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool falling = true;
 		// Coins still waiting in unbroken bricks keep gravity off and so are not destroyed.
 		if (transform.position.y < -4)
 		{
-			if (life_coin != null && life_coin.rigidbody.useGravity == falling)
+			if (life_coin != null && life_coin.rigidbody.useGravity)
 			{
 				Destroy(life_coin);
 			}
-			if (life_coin1 != null && life_coin1.rigidbody.useGravity == falling)
+			if (life_coin1 != null && life_coin1.rigidbody.useGravity)
 			{
 				Destroy(life_coin1);
 			}
-			if (larg_coin != null && larg_coin.rigidbody.useGravity == falling)
+			if (larg_coin != null && larg_coin.rigidbody.useGravity)
 			{
 				Destroy(larg_coin);
 			}
-			if (double_ball != null && double_ball.rigidbody.useGravity == falling)
+			if (double_ball != null && double_ball.rigidbody.useGravity)
 			{
 				Destroy(double_ball);
 			}
-			if (mag_ball != null && mag_ball.rigidbody.useGravity == falling)
+			if (mag_ball != null && mag_ball.rigidbody.useGravity)
 			{
 				Destroy(mag_ball);
 			}
-			if (slow_coin != null && slow_coin.rigidbody.useGravity == falling)
+			if (slow_coin != null && slow_coin.rigidbody.useGravity)
 			{
 				Destroy(slow_coin);
 			}

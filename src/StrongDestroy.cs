@@ -24,7 +24,6 @@ public class StrongDestroy : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnCollisionEnter (Collision collision)
 	{
-		bool gm_check = true;
 		audio.Play();
 		yield return new WaitForSeconds(0.1f);
 		// Every hit adds to the shared brick counter, so a strong brick counts twice.
@@ -40,22 +39,22 @@ public class StrongDestroy : MonoBehaviour
 			Destroy(GameObject.Find("40"));
 			// Each level flag is checked independently, so if several are true, every one of them
 			// gets the 20 points.
-			if(Level1.lvl1_check == gm_check){
+			if(Level1.lvl1_check){
 				Level1.score = Level1.score + 20; 
 			}
-			if(Level2.lvl2_check == gm_check){
+			if(Level2.lvl2_check){
 				Level2.score = Level2.score + 20;
 				Level2.score1 =Level2.score1 + 20; 
 			}
-			if(Level3.lvl3_check == gm_check){
+			if(Level3.lvl3_check){
 				Level3.score = Level3.score + 20; 
 				Level3.score1 =Level3.score1 + 20; 
 			}
-			if(Level4.lvl4_check == gm_check){
+			if(Level4.lvl4_check){
 				Level4.score = Level4.score + 20;
 				Level4.score1 =Level4.score1 + 20; 
 			}
-			if(Level5.lvl5_check == gm_check){
+			if(Level5.lvl5_check){
 				Level5.score = Level5.score + 20;
 				Level5.score1 =Level5.score1 + 20; 
 			}
