@@ -128,18 +128,14 @@ public class Level2 : MonoBehaviour
 		}
 		life_count--;
 		Debug.Log("Life: " + life_count);
-		Vector3 position = ball.transform.position;
-		position.x = -0.02464899f;
-		ball.transform.position = position;
-		Vector3 position2 = ball.transform.position;
-		position2.y = -3.475757f;
-		ball.transform.position = position2;
-		Vector3 position3 = paddle.transform.position;
-		position3.x = 0.02847147f;
-		paddle.transform.position = position3;
-		Vector3 position4 = paddle.transform.position;
-		position4.y = -3.741987f;
-		paddle.transform.position = position4;
+		Vector3 ballPosition = ball.transform.position;
+		ballPosition.x = -0.02464899f;
+		ballPosition.y = -3.475757f;
+		ball.transform.position = ballPosition;
+		Vector3 paddlePosition = paddle.transform.position;
+		paddlePosition.x = 0.02847147f;
+		paddlePosition.y = -3.741987f;
+		paddle.transform.position = paddlePosition;
 		ballstart = true;
 		ball.rigidbody.velocity = Vector3.zero;
 		ball.rigidbody.angularVelocity = Vector3.zero;
