@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class BallSpeed : MonoBehaviour
 {
-	private float velo;
-	private Vector3 V3;
+	private float speed;
+	private Vector3 velocity;
 	
 	public BallSpeed()
 	{
@@ -22,16 +22,16 @@ public class BallSpeed : MonoBehaviour
 	
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		velo = collision.rigidbody.velocity.magnitude;
-		V3 = collision.rigidbody.velocity;
+		speed = collision.rigidbody.velocity.magnitude;
+		velocity = collision.rigidbody.velocity;
 		// For example, a hit 0.25 right of centre gives x = 2.
-		V3.x = (collision.transform.position.x - transform.position.x) * 8;
-		collision.rigidbody.velocity = V3;
-		if (!(collision.rigidbody.velocity.magnitude >= velo))
+		velocity.x = (collision.transform.position.x - transform.position.x) * 8;
+		collision.rigidbody.velocity = velocity;
+		if (!(collision.rigidbody.velocity.magnitude >= speed))
 		{
 			// Rescale to the speed before the hit. This branch only runs when the new magnitude is
 			// smaller, so it is never zero here.
-			collision.rigidbody.velocity = collision.rigidbody.velocity * (velo / collision.rigidbody.velocity.magnitude);
+			collision.rigidbody.velocity = collision.rigidbody.velocity * (speed / collision.rigidbody.velocity.magnitude);
 		}
 	}
 	

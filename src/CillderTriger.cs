@@ -19,7 +19,7 @@ public class CillderTriger : MonoBehaviour
 	{
 	}
 	
-	public virtual void OnCollisionEnter(Collision collider)
+	public virtual void OnCollisionEnter(Collision collision)
 	{
 		Debug.Log("Coooolided");
 		Vector3 pos = paadle.transform.position;

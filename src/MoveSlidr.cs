@@ -8,7 +8,7 @@ public class MoveSlidr : MonoBehaviour
     private Vector2 last_pos;            //position of touch end
     private Ray ray;
     private RaycastHit rayCastHit;
-    private float X;
+    private float arrowSpeed;
     private float speed = 3.0f;           
     private float xAxis;
     private float distance = 20.0f;
@@ -100,8 +100,8 @@ public class MoveSlidr : MonoBehaviour
 
         }
 
-        // Keyboard movement speeds up, since X grows by 0.3 every frame the key is held; X goes back
-        // to 0 once no arrow key is held.
+        // Keyboard movement speeds up, since arrowSpeed grows by 0.3 every frame the key is held;
+        // it goes back to 0 once no arrow key is held.
         if(Input.GetButton("Horizontal")){
                 
                 xAxis = transform.position.x;
@@ -109,8 +109,8 @@ public class MoveSlidr : MonoBehaviour
                 if(Input.GetKey (KeyCode.LeftArrow)){
 
                     if(xAxis > -1.68561f ){
-                        X = X+0.3f;
-                    transform.Translate(Vector3.left * Time.deltaTime *X);
+                        arrowSpeed = arrowSpeed+0.3f;
+                    transform.Translate(Vector3.left * Time.deltaTime *arrowSpeed);
                     }
                     // Only the left side snaps back to a limit; the right side just stops moving
                     // past 2.17.
@@ -123,13 +123,13 @@ public class MoveSlidr : MonoBehaviour
 
                  if(Input.GetKey (KeyCode.RightArrow)){
                     if(xAxis < 2.17f ){
-                        X = X+0.3f;
-                    transform.Translate(Vector3.right * Time.deltaTime*X);
+                        arrowSpeed = arrowSpeed+0.3f;
+                    transform.Translate(Vector3.right * Time.deltaTime*arrowSpeed);
                     }
                 }
 
             }else{
-                X = 0;
+                arrowSpeed = 0;
             }
 
     }

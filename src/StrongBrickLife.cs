@@ -15,7 +15,7 @@ public class StrongBrickLife : MonoBehaviour
 	{
 	}
 
-	public virtual void onCollisionEnter (Collision collsion)
+	public virtual void onCollisionEnter (Collision collision)
 	{
 	}
 
